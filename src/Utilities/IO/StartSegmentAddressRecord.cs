@@ -87,8 +87,8 @@ namespace Utilities.IO
                     return 0;
                 }
 
-                // Keeps only the low 20 bits, so 0x12345678 yields 0x45678.
-                return (m_StartSegmentAddress) & (0xFFFFF);
+                // CS times 16 plus IP, kept to 20 bits, so 0x12345678 yields 0x12340 + 0x5678 = 0x179B8.
+                return ((((uint)CS) << 4) + IP) & (0xFFFFF);
             }
         }
 
@@ -101,8 +101,8 @@ namespace Utilities.IO
                     return 0;
                 }
 
-                // Low 16 bits of the combined value, so 0x12345678 gives 0x5678.
-                return (UInt16)((m_StartSegmentAddress) & (0xFFFF));
+                // High 16 bits of the combined value, so 0x12345678 gives 0x1234.
+                return (UInt16)((m_StartSegmentAddress >> 16) & (0xFFFF));
             }
         }
 
@@ -115,8 +115,8 @@ namespace Utilities.IO
                     return 0;
                 }
 
-                // Bits 16-19 of the combined value, so 0x12345678 gives 0x4.
-                return (UInt16)((m_StartSegmentAddress>>16) & (0x0F));
+                // Low 16 bits of the combined value, so 0x12345678 gives 0x5678.
+                return (UInt16)((m_StartSegmentAddress) & (0xFFFF));
             }
         }
 
