@@ -10,7 +10,6 @@ namespace Utilities.IO.Tests
             byte[] payload = { 0x02, 0x33, 0x7A };
             Record record = new DataRecord(0x0100, payload);
 
-            Assert.Equal(Record.Type.DATA_RECORD, record.RecordType);
             Assert.Equal(0, (int)record.RecordType);
             Assert.Equal((ushort)0x0100, record.LoadOffset);
             Assert.Equal(3, record.RecordLength);
