@@ -91,7 +91,7 @@ namespace Utilities.IO
 
         private byte[] m_Data = null;
 
-        private UInt16 m_LoadOffset = (UInt16)(0);
+        private UInt16 m_LoadOffset = 0;
 
         #endregion
     }

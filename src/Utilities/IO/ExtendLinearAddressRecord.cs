@@ -17,7 +17,7 @@ namespace Utilities.IO
             {
                 return;
             }
-            if ((uint)(2) != tData.Length)
+            if (2 != tData.Length)
             {
                 return;
             }
@@ -95,7 +95,7 @@ namespace Utilities.IO
 
         #region Protected Members
 
-        private UInt16 m_UpperLinearBaseAddress = (UInt16)(0);
+        private UInt16 m_UpperLinearBaseAddress = 0;
 
         private byte[] m_Data = null;
 

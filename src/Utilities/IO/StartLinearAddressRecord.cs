@@ -16,7 +16,7 @@ namespace Utilities.IO
             {
                 return;
             }
-            if ((uint)(4) != tData.Length)
+            if (4 != tData.Length)
             {
                 return;
             }
