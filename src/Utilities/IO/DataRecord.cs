@@ -28,10 +28,6 @@ namespace Utilities.IO
             m_bAvailable = true;
         }
 
-        #region Public Methods and Constructors
-
-        #endregion
-
         #region Public Members
 
         /// <summary>

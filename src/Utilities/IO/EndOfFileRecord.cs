@@ -9,10 +9,6 @@ namespace Utilities.IO
     /// </summary>
     class EndOfFileRecord : Record
     {
-        #region Public Methods and Constructors
-
-        #endregion
-
         #region Public Members
 
         public override int RecordLength

@@ -102,9 +102,5 @@ namespace Utilities.IO
         private byte[] m_Data = null;
 
         #endregion
-
-        #region Public Methods and Constructors
-
-        #endregion
     }
 }
